@@ -142,17 +142,14 @@ namespace Dbasic
             htControls.Add("__main_treeviewcancel", __main_treeviewcancel);
             
             __main_about = new EnhancedControls.CEnhancedForm(this);
-            // This form is stored under a different name than its field, including the trailing
-            // spaces. Anything that looks it up, such as __main_closeabout below, must use this
-            // exact string, not "__main_about".
-            __main_about.name = "__main_关于   ";
+            __main_about.name = "__main_about";
             __main_about.Text = "关于   ";
             __main_about.BackColor = Color.FromArgb(-1);
             __main_about.graphics.FillRectangle(new SolidBrush(__main_about.BackColor), 0, 0, __main_about.Width, __main_about.Height);
             __main_about.AddEvents();
             // This key must stay identical to the name set above and to the string passed to
             // AddToObject for __main_closeabout.
-            htControls.Add("__main_关于   ", __main_about);
+            htControls.Add("__main_about", __main_about);
             
             __main_textbox8 = new EnhancedControls.CEnhancedTextBox(this);
             __main_textbox8.name = "__main_textbox8";
@@ -210,9 +207,8 @@ namespace Dbasic
             __main_closeabout.Text = "关闭   ";
             __main_closeabout.Enabled = true;
             __main_closeabout.Checked = false;
-            // The parent string must match the about form's key exactly, trailing spaces included.
-            // "__main_about" would not match.
-            __main_closeabout.AddToObject("__main_关于   ");
+            // The parent string must match the about form's key exactly.
+            __main_closeabout.AddToObject("__main_about");
             __main_closeabout.AddEvents();
             htControls.Add("__main_closeabout", __main_closeabout);
             
