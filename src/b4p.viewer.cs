@@ -87,11 +87,6 @@ namespace Dbasic
         {
             try
             {
-                // With no picture chosen there is nothing to make current: OK leaves as 关闭 does.
-                if (this.__main_viewlistbox.SelectedIndex < 0)
-                {
-                    return this.__main_viewclose_click();
-                }
                 this.var__main_lastimage = this.__main_viewfolder.Text + "\\" + this.__main_viewlistbox.Items[this.__main_viewlistbox.SelectedIndex].ToString();
                 ((string[]) this.var__main_settings)[11] = this.var__main_lastimage;
                 this.__main_savesettings();
