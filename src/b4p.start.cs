@@ -30,6 +30,9 @@ namespace Dbasic
                 this.flibedit = new CFormResize(this, "__main_flibedit", this.__main_edit);
                 this.flibabout = new CFormResize(this, "__main_flibabout", this.__main_about);
                 this.flibtreeholder = new CFormResize(this, "__main_flibtreeholder", this.__main_treeholder);
+                this.__main_st_tv = new TreeView();
+                this.__main_treeholder.Controls.Add(this.__main_st_tv);
+                this.__main_st_tv.AfterSelect += delegate { this.Raise("__main_st_tv_afterselect"); };
                 // The formats __main_docapture writes; the first is the default of slot 9.
                 this.__main_settingsformat.Items.AddRange(new object[] { "JPG", "PNG", "BMP", "GIF" });
                 if (Screen.PrimaryScreen.Bounds.Width > 400.0)

@@ -9,10 +9,14 @@ namespace Dbasic
 
     public partial class b4p
     {
+        public TreeView __main_st_tv;
+
         private string __main_st_firstcall(string var__main_path)
         {
             try
             {
+                this.__main_st_loadfoldertree(Path.GetPathRoot(var__main_path));
+                this.__main_st_addfolderpath(var__main_path);
                 return "";
             }
             catch (Exception ex)
@@ -26,6 +30,10 @@ namespace Dbasic
         {
             try
             {
+                // Each node's key (Name) is its folder's full path, its text the folder's name.
+                this.__main_st_tv.Nodes.Clear();
+                this.__main_st_tv.Nodes.Add(var__main_path, var__main_path);
+                this.__main_st_addfolders(var__main_path);
                 return "";
             }
             catch (Exception ex)
@@ -39,6 +47,15 @@ namespace Dbasic
         {
             try
             {
+                TreeNode node = this.__main_st_tv.Nodes.Find(var__main_path, true)[0];
+                string[] folders = Directory.GetDirectories(var__main_path);
+                Array.Sort(folders, StringComparer.OrdinalIgnoreCase);
+                node.Nodes.Clear();
+                foreach (string folder in folders)
+                {
+                    node.Nodes.Add(folder, Path.GetFileName(folder));
+                }
+                node.Expand();
                 return "";
             }
             catch (Exception ex)
@@ -52,6 +69,14 @@ namespace Dbasic
         {
             try
             {
+                // Opens the folders from the root down to the path, then selects the last.
+                string folder = Path.GetPathRoot(var__main_path);
+                foreach (string name in var__main_path.Substring(folder.Length).Split(new char[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    folder = Path.Combine(folder, name);
+                    this.__main_st_addfolders(folder);
+                }
+                this.__main_st_tv.SelectedNode = this.__main_st_tv.Nodes.Find(folder, true)[0];
                 return "";
             }
             catch (Exception ex)
@@ -65,7 +90,7 @@ namespace Dbasic
         {
             try
             {
-                return "";
+                return this.__main_st_tv.SelectedNode.Name;
             }
             catch (Exception ex)
             {
@@ -78,6 +103,7 @@ namespace Dbasic
         {
             try
             {
+                this.__main_st_addfolders(this.__main_st_getselectedpath());
                 return "";
             }
             catch (Exception ex)
@@ -91,6 +117,15 @@ namespace Dbasic
         {
             try
             {
+                if (this.LCompareEqual(this.var__main_form2active, "true"))
+                {
+                    this.__main_viewfolder.Text = this.__main_st_getselectedpath();
+                }
+                else
+                {
+                    this.__main_settingsfolder.Text = this.__main_st_getselectedpath();
+                }
+                this.__main_treeholder.Close();
                 return "";
             }
             catch (Exception ex)
@@ -104,6 +139,7 @@ namespace Dbasic
         {
             try
             {
+                this.__main_treeholder.Close();
                 return "";
             }
             catch (Exception ex)
@@ -117,6 +153,9 @@ namespace Dbasic
         {
             try
             {
+                // The tree fills its form and keeps the selected folder in view.
+                this.__main_st_tv.Bounds = this.__main_treeholder.ClientRectangle;
+                this.__main_st_tv.SelectedNode.EnsureVisible();
                 return "";
             }
             catch (Exception ex)
