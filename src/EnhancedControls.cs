@@ -212,12 +212,14 @@ namespace Dbasic.EnhancedControls
         public void AddEvents() { }
     }
 
-    // Reports a form's own Resize event to the handler registered under name + "_resize".
+    // Reports a form's own Resize event, and its showing, when it is laid out for its size, to the
+    // handler registered under name + "_resize".
     public class CFormResize
     {
         public CFormResize(b4p owner, string name, Form form)
         {
             form.Resize += delegate { owner.Raise(name + "_resize"); };
+            form.VisibleChanged += delegate { if (form.Visible) owner.Raise(name + "_resize"); };
         }
     }
 }

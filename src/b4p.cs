@@ -83,7 +83,6 @@ return "";
 }catch(Exception __ex__){ShowError(__ex__,"__main_emboss_click");return "";}
 }
 private string __main_treeholder_show() { try{var__main_treeviewactive="true";
-__main_flibtreeholder_resize();
 return "";
 }catch(Exception __ex__){ShowError(__ex__,"__main_treeholder_show");return "";}
 }

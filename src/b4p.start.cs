@@ -189,7 +189,6 @@ namespace Dbasic
             try
             {
                 this.__main_textbox8.Text = this.var__main_appname + " " + this.var__main_appversion + "\r\n\r\nPocket PC 屏幕捕捉: 全屏, 应用程序窗口, 定时或连续捕捉; 浏览和编辑图片.\r\n\r\n命令行: quick, shoot, silent (菜单 -> 帮助).";
-                this.__main_flibabout_resize();
                 return "";
             }
             catch (Exception ex)

@@ -33,8 +33,6 @@ namespace Dbasic
                 this.__main_viewfolder.Text = ((string[]) this.var__main_settings)[10];
                 this.__main_listpictures();
                 this.__main_form2.show();
-                // Laid out once shown, when the client size leaves out the menu bar.
-                this.__main_flibform2_resize();
                 return "";
             }
             catch (Exception ex)
