@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 
@@ -13,6 +14,7 @@ namespace Dbasic
         {
             try
             {
+                this.__main_edit.show();
                 return "";
             }
             catch (Exception ex)
@@ -26,6 +28,13 @@ namespace Dbasic
         {
             try
             {
+                // The last saved picture becomes the working picture, with no selection.
+                this.__main_imagelist3.Clear();
+                this.__main_imagelist3.Add(this.Other.GetBitmapFromString(this.var__main_lastimage));
+                this.var__main_editboxactive = "false";
+                this.var__main_editboxready = "false";
+                this.__main_edit.line(this.__main_edit.foreGraphics, 0, 0, this.__main_edit.Width, this.__main_edit.Height, this.transColor, true, true);
+                this.__main_doeditpreview();
                 return "";
             }
             catch (Exception ex)
@@ -39,6 +48,13 @@ namespace Dbasic
         {
             try
             {
+                this.__main_imagelist1.Clear();
+                this.__main_imagelist1.Add(this.Other.GetBitmapFromString(this.var__main_lastimage));
+                this.var__main_imglastwidth = ((Bitmap) this.__main_imagelist1[0]).Width.ToString(cul);
+                this.var__main_imglastheight = ((Bitmap) this.__main_imagelist1[0]).Height.ToString(cul);
+                this.__main_dopreview();
+                this.__main_imagelist1.Clear();
+                this.__main_form1.show();
                 return "";
             }
             catch (Exception ex)
@@ -52,6 +68,16 @@ namespace Dbasic
         {
             try
             {
+                // The picture is fitted, its proportions kept, and centred above the 52 pixels left free at
+                // the bottom; a stylus point maps to the pixel (point - offset) / reduce.
+                Bitmap picture = (Bitmap) this.__main_imagelist3[0];
+                double reduce = Math.Min(this.__main_edit.Width / (double) picture.Width, (this.__main_edit.Height - 52) / (double) picture.Height);
+                this.var__main_editpreviewreduce = reduce.ToString(cul);
+                this.var__main_editpreviewx = Math.Floor((this.__main_edit.Width - (picture.Width * reduce)) / 2).ToString(cul);
+                this.var__main_editpreviewy = Math.Floor((this.__main_edit.Height - 52 - (picture.Height * reduce)) / 2).ToString(cul);
+                this.__main_edit.graphics.Clear(this.__main_edit.BackColor);
+                this.__main_edit.graphics.DrawImage(picture, float.Parse(this.var__main_editpreviewx, cul), float.Parse(this.var__main_editpreviewy, cul), (float) (picture.Width * reduce), (float) (picture.Height * reduce));
+                this.__main_edit.Invalidate();
                 return "";
             }
             catch (Exception ex)
@@ -65,6 +91,11 @@ namespace Dbasic
         {
             try
             {
+                this.var__main_editboxactive = "true";
+                this.var__main_editboxready = "false";
+                this.var__main_editx1 = var__main_x;
+                this.var__main_edity1 = var__main_y;
+                this.__main_edit.line(this.__main_edit.foreGraphics, 0, 0, this.__main_edit.Width, this.__main_edit.Height, this.transColor, true, true);
                 return "";
             }
             catch (Exception ex)
@@ -78,6 +109,13 @@ namespace Dbasic
         {
             try
             {
+                if (LCompareEqual(this.var__main_editboxactive, "true"))
+                {
+                    this.var__main_editx2 = var__main_x;
+                    this.var__main_edity2 = var__main_y;
+                    this.__main_edit.line(this.__main_edit.foreGraphics, 0, 0, this.__main_edit.Width, this.__main_edit.Height, this.transColor, true, true);
+                    this.__main_edit.line(this.__main_edit.foreGraphics, int.Parse(this.var__main_editx1, cul), int.Parse(this.var__main_edity1, cul), int.Parse(var__main_x, cul), int.Parse(var__main_y, cul), Color.Red, true, false);
+                }
                 return "";
             }
             catch (Exception ex)
@@ -91,6 +129,11 @@ namespace Dbasic
         {
             try
             {
+                // A selection that has been used up is not drawn.
+                if (LCompareEqual(this.var__main_editboxready, "true"))
+                {
+                    this.__main_edit.line(this.__main_edit.foreGraphics, int.Parse(this.var__main_editx1, cul), int.Parse(this.var__main_edity1, cul), int.Parse(this.var__main_editx2, cul), int.Parse(this.var__main_edity2, cul), Color.Red, true, false);
+                }
                 return "";
             }
             catch (Exception ex)
@@ -104,6 +147,7 @@ namespace Dbasic
         {
             try
             {
+                this.__main_obscurefilter("blur");
                 return "";
             }
             catch (Exception ex)
@@ -117,6 +161,37 @@ namespace Dbasic
         {
             try
             {
+                int[] matrix = (int[]) this.var__main_filtermatrix;
+                int divisor = 0;
+                Random random = new Random();
+                for (int i = 0; i < 9; i++)
+                {
+                    // blur averages the neighbours, colour drives each colour of a detailed part to
+                    // full or none, random weighs the neighbours at random.
+                    matrix[i] = var__main_kind == "blur" ? 1 : var__main_kind == "colour" ? (i == 4 ? 1 : (i % 2 == 0 ? 4 : -4)) : random.Next(1, 10);
+                    divisor += matrix[i];
+                }
+                Cursor.Current = Cursors.WaitCursor;
+                // As emboss: the stylus corners in any order, turned into picture pixels.
+                double reduce = double.Parse(this.var__main_editpreviewreduce, cul);
+                int x = (int) ((Math.Min(double.Parse(this.var__main_editx1, cul), double.Parse(this.var__main_editx2, cul)) - double.Parse(this.var__main_editpreviewx, cul)) / reduce);
+                int y = (int) ((Math.Min(double.Parse(this.var__main_edity1, cul), double.Parse(this.var__main_edity2, cul)) - double.Parse(this.var__main_editpreviewy, cul)) / reduce);
+                int width = (int) (Math.Abs(double.Parse(this.var__main_editx2, cul) - double.Parse(this.var__main_editx1, cul)) / reduce);
+                int height = (int) (Math.Abs(double.Parse(this.var__main_edity2, cul) - double.Parse(this.var__main_edity1, cul)) / reduce);
+                this.__main_edit.line(this.__main_edit.foreGraphics, 0, 0, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height - 52, this.transColor, true, true);
+                this.__main_imgedit.LoadImage(this.__main_img.CopyImage((Bitmap) this.__main_imagelist3[0], x, y, width, height));
+                // One pass of a 3x3 filter leaves text readable, so the part is filtered five times.
+                for (int i = 0; i < 5; i++)
+                {
+                    this.__main_imgedit.Filter(matrix, divisor);
+                }
+                this.__main_imgedit.UndoClear();
+                this.__main_img.Image = this.__main_img.DrawImage((Bitmap) this.__main_imagelist3[0], this.__main_imgedit.GetImage("C"), x, y, width, height);
+                this.__main_imagelist3[0] = this.__main_img.Image;
+                this.__main_doeditpreview();
+                this.var__main_editboxready = "false";
+                Cursor.Current = Cursors.Default;
+                this.__main_restoreselection();
                 return "";
             }
             catch (Exception ex)
@@ -130,6 +205,14 @@ namespace Dbasic
         {
             try
             {
+                if (!LCompareEqual(this.var__main_editboxready, "true"))
+                {
+                    MessageBox.Show("拖拽您的铁笔选择处理范围.然后选取处理的效果.                                                                       ", "没有选择处理范围                ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                }
+                else
+                {
+                    this.__main_obscurefilter("colour");
+                }
                 return "";
             }
             catch (Exception ex)
@@ -143,6 +226,14 @@ namespace Dbasic
         {
             try
             {
+                if (!LCompareEqual(this.var__main_editboxready, "true"))
+                {
+                    MessageBox.Show("拖拽您的铁笔选择处理范围.然后选取处理的效果.                                                                       ", "没有选择处理范围                ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                }
+                else
+                {
+                    this.__main_obscurefilter("random");
+                }
                 return "";
             }
             catch (Exception ex)
@@ -156,6 +247,7 @@ namespace Dbasic
         {
             try
             {
+                this.__main_edit_show();
                 return "";
             }
             catch (Exception ex)
@@ -169,6 +261,23 @@ namespace Dbasic
         {
             try
             {
+                string[] settings = (string[]) this.var__main_settings;
+                string file = settings[10] + "\\" + this.__main_returnfilename() + "." + settings[9].ToLower(cul);
+                ImageFormat format = settings[9] == "PNG" ? ImageFormat.Png : settings[9] == "BMP" ? ImageFormat.Bmp : settings[9] == "GIF" ? ImageFormat.Gif : ImageFormat.Jpeg;
+                using (FileStream f = File.Create(file))
+                {
+                    ((Bitmap) this.__main_imagelist3[0]).Save(f, format);
+                }
+                settings[11] = file;
+                settings[12] = (double.Parse(settings[12], cul) + 1).ToString(cul);
+                this.__main_savesettings();
+                this.var__main_lastimage = file;
+                this.__main_imagelist1.Clear();
+                this.__main_imagelist1.Add(this.__main_imagelist3[0]);
+                this.var__main_imglastwidth = ((Bitmap) this.__main_imagelist3[0]).Width.ToString(cul);
+                this.var__main_imglastheight = ((Bitmap) this.__main_imagelist3[0]).Height.ToString(cul);
+                this.__main_dopreview();
+                this.__main_imagelist1.Clear();
                 return "";
             }
             catch (Exception ex)
@@ -182,6 +291,7 @@ namespace Dbasic
         {
             try
             {
+                this.__main_edit.Close();
                 return "";
             }
             catch (Exception ex)
@@ -195,6 +305,12 @@ namespace Dbasic
         {
             try
             {
+                if (this.__main_imagelist3.Count > 0)
+                {
+                    this.__main_edit.line(this.__main_edit.foreGraphics, 0, 0, this.__main_edit.Width, this.__main_edit.Height, this.transColor, true, true);
+                    this.__main_doeditpreview();
+                    this.__main_restoreselection();
+                }
                 return "";
             }
             catch (Exception ex)
