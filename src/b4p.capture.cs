@@ -37,21 +37,8 @@ namespace Dbasic
                     {
                         g.CopyFromScreen(screen.Location, Point.Empty, screen.Size);
                     }
-                    ImageFormat format = ImageFormat.Jpeg;
-                    switch (var__main_format.ToUpper(cul))
-                    {
-                        case "PNG": format = ImageFormat.Png; break;
-                        case "BMP": format = ImageFormat.Bmp; break;
-                        case "GIF": format = ImageFormat.Gif; break;
-                    }
-                    using (FileStream file = File.Create(var__main_file))
-                    {
-                        shot.Save(file, format);
-                    }
+                    this.__main_writeshot(shot, var__main_file, var__main_format);
                 }
-                ((string[]) this.var__main_settings)[11] = var__main_file;
-                ((string[]) this.var__main_settings)[12] = (double.Parse(((string[]) this.var__main_settings)[12], cul) + 1).ToString(cul);
-                this.__main_savesettings();
                 return "";
             }
             catch (Exception ex)
@@ -59,6 +46,25 @@ namespace Dbasic
                 this.ShowError(ex, "__main_docapture");
                 return "";
             }
+        }
+
+        // Writes the picture to the file in the format, and makes it the last picture, counted in slot 12.
+        private void __main_writeshot(Bitmap picture, string file, string format)
+        {
+            ImageFormat written = ImageFormat.Jpeg;
+            switch (format.ToUpper(cul))
+            {
+                case "PNG": written = ImageFormat.Png; break;
+                case "BMP": written = ImageFormat.Bmp; break;
+                case "GIF": written = ImageFormat.Gif; break;
+            }
+            using (FileStream stream = File.Create(file))
+            {
+                picture.Save(stream, written);
+            }
+            ((string[]) this.var__main_settings)[11] = file;
+            ((string[]) this.var__main_settings)[12] = (double.Parse(((string[]) this.var__main_settings)[12], cul) + 1).ToString(cul);
+            this.__main_savesettings();
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 
@@ -263,14 +262,7 @@ namespace Dbasic
             {
                 string[] settings = (string[]) this.var__main_settings;
                 string file = settings[10] + "\\" + this.__main_returnfilename() + "." + settings[9].ToLower(cul);
-                ImageFormat format = settings[9] == "PNG" ? ImageFormat.Png : settings[9] == "BMP" ? ImageFormat.Bmp : settings[9] == "GIF" ? ImageFormat.Gif : ImageFormat.Jpeg;
-                using (FileStream f = File.Create(file))
-                {
-                    ((Bitmap) this.__main_imagelist3[0]).Save(f, format);
-                }
-                settings[11] = file;
-                settings[12] = (double.Parse(settings[12], cul) + 1).ToString(cul);
-                this.__main_savesettings();
+                this.__main_writeshot((Bitmap) this.__main_imagelist3[0], file, settings[9]);
                 this.var__main_lastimage = file;
                 this.__main_imagelist1.Clear();
                 this.__main_imagelist1.Add(this.__main_imagelist3[0]);
@@ -305,12 +297,9 @@ namespace Dbasic
         {
             try
             {
-                if (this.__main_imagelist3.Count > 0)
-                {
-                    this.__main_edit.line(this.__main_edit.foreGraphics, 0, 0, this.__main_edit.Width, this.__main_edit.Height, this.transColor, true, true);
-                    this.__main_doeditpreview();
-                    this.__main_restoreselection();
-                }
+                this.__main_edit.line(this.__main_edit.foreGraphics, 0, 0, this.__main_edit.Width, this.__main_edit.Height, this.transColor, true, true);
+                this.__main_doeditpreview();
+                this.__main_restoreselection();
                 return "";
             }
             catch (Exception ex)
