@@ -1,6 +1,7 @@
 // Stand-in for the dzHW library of the device, whose window calls reach the device's window
 // manager: here the windows are the program's own open forms, found by their titles.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace dzHW
@@ -33,6 +34,12 @@ namespace dzHW
             {
                 form.Visible = command != 0;
             }
+        }
+
+        // The titles of the open windows that are shown.
+        public string[] GetWindowTitles()
+        {
+            return Application.OpenForms.Cast<Form>().Where(form => form.Visible).Select(form => form.Text).ToArray();
         }
 
         public void BringWindowToFront(string title)
