@@ -122,7 +122,13 @@ namespace Dbasic.EnhancedControls
     {
         private readonly b4p owner;
         public string name;
-        public CEnhancedButton(b4p owner) { this.owner = owner; }
+        public CEnhancedButton(b4p owner)
+        {
+            this.owner = owner;
+            // Mono draws a button's text only where a whole line fits inside its border, and the
+            // designer's buttons are sized for the device's smaller fonts.
+            this.Padding = new Padding(-4);
+        }
         public void AddEvents() { this.Click += delegate { this.owner.Raise(this.name + "_click"); }; }
     }
 
