@@ -47,12 +47,8 @@ namespace Dbasic
         {
             try
             {
-                this.__main_imagelist1.Clear();
-                this.__main_imagelist1.Add(this.Other.GetBitmapFromString(this.var__main_lastimage));
-                this.var__main_imglastwidth = ((Bitmap) this.__main_imagelist1[0]).Width.ToString(cul);
-                this.var__main_imglastheight = ((Bitmap) this.__main_imagelist1[0]).Height.ToString(cul);
-                this.__main_dopreview();
-                this.__main_imagelist1.Clear();
+                // The main form's preview is drawn again from the last picture, as its resize does.
+                this.__main_flib_resize();
                 this.__main_form1.show();
                 return "";
             }
