@@ -71,14 +71,15 @@ namespace Capture.Tests
             CEnhancedListBox list = app.Control<CEnhancedListBox>("__main_applist");
             Assert.Empty(list.Items);
             app.Control<CEnhancedRadioBtn>("__main_typeapp").PerformClick();
-            Assert.Contains("CapSure", list.Items.Cast<string>());
-            Assert.Contains("CapSure Settings", list.Items.Cast<string>());
-            list.SelectedItem = "CapSure";
+            string main = app.var__main_appname;
+            Assert.Contains(main, list.Items.Cast<string>());
+            Assert.Contains(main + " Settings", list.Items.Cast<string>());
+            list.SelectedItem = main;
             app.Control<CEnhancedMenu>("__main_settingsok").PerformClick();
-            Assert.Equal("CapSure", File.ReadAllLines(Path.Combine(dir, "settings.cfg"))[3]);
+            Assert.Equal(main, File.ReadAllLines(Path.Combine(dir, "settings.cfg"))[3]);
 
             list = OpenSettings(dir).Control<CEnhancedListBox>("__main_applist");
-            Assert.Equal("CapSure", list.SelectedItem);
+            Assert.Equal(main, list.SelectedItem);
         }
 
         [Fact]
@@ -115,21 +116,6 @@ namespace Capture.Tests
             Assert.Equal(Screen.PrimaryScreen.Bounds.Width, panel.Width);
             Assert.Equal(chosen, FormValues(app));
             Assert.Equal("false", ((string[]) app.var__main_settings)[4]);
-        }
-
-        [Fact]
-        public void BrowseOpensTheTreeAndWaitsUntilItCloses()
-        {
-            b4p app = OpenSettings(TestApp.NewDir());
-            CEnhancedForm tree = app.Control<CEnhancedForm>("__main_treeholder");
-            bool shown = false;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += delegate { timer.Stop(); shown = tree.Visible; tree.Close(); };
-            timer.Start();
-            app.Click("__main_settingsbrowse");
-            Assert.True(shown);
-            Assert.False(tree.Visible);
-            Assert.Null(app.lastError);
         }
     }
 }

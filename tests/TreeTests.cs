@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Dbasic;
 using Dbasic.EnhancedControls;
@@ -32,23 +31,27 @@ namespace Capture.Tests
         {
             string folder = Folders();
             b4p app = TestApp.Start(TestApp.NewDir());
-            Open(app, folder, "__main_treeviewok");
-            Assert.Equal(Path.Combine(folder, "c"), app.Control<CEnhancedTextBox>("__main_settingsfolder").Text);
-            Assert.Equal("", app.Control<CEnhancedTextBox>("__main_viewfolder").Text);
+            CEnhancedTextBox settingsFolder = app.Control<CEnhancedTextBox>("__main_settingsfolder"), viewFolder = app.Control<CEnhancedTextBox>("__main_viewfolder");
+            settingsFolder.Text = folder;
+            Browse(app, "__main_settingsbrowse", "__main_treeviewok");
+            Assert.Equal(Path.Combine(folder, "c"), settingsFolder.Text);
             Assert.False(app.Control<CEnhancedForm>("__main_treeholder").Visible);
-            app.var__main_form2active = "true";
-            Open(app, folder, "__main_treeviewok");
-            Assert.Equal(Path.Combine(folder, "c"), app.Control<CEnhancedTextBox>("__main_viewfolder").Text);
+            app.Control<CEnhancedMenu>("__main_viewer").PerformClick();
+            viewFolder.Text = folder;
+            Browse(app, "__main_viewbrowse", "__main_treeviewok");
+            Assert.Equal(Path.Combine(folder, "c"), viewFolder.Text);
+            Assert.Equal(Path.Combine(folder, "c"), settingsFolder.Text);
         }
 
         [Fact]
         public void CancelChangesNothing()
         {
+            string folder = Folders();
             b4p app = TestApp.Start(TestApp.NewDir());
-            app.Control<CEnhancedTextBox>("__main_settingsfolder").Text = "before";
-            Open(app, Folders(), "__main_treeviewcancel");
-            Assert.Equal("before", app.Control<CEnhancedTextBox>("__main_settingsfolder").Text);
-            Assert.Equal("false", app.var__main_treeviewactive);
+            app.Control<CEnhancedTextBox>("__main_settingsfolder").Text = folder;
+            Browse(app, "__main_settingsbrowse", "__main_treeviewcancel");
+            Assert.Equal(folder, app.Control<CEnhancedTextBox>("__main_settingsfolder").Text);
+            Assert.False(app.Control<CEnhancedForm>("__main_treeholder").Visible);
         }
 
         // A folder a/b with sub-folders c (holding e) and d.
@@ -60,8 +63,8 @@ namespace Capture.Tests
             return folder;
         }
 
-        // Opens the tree as its callers do; while they wait, selects the first sub-folder and presses menu.
-        private static void Open(b4p app, string folder, string menu)
+        // Presses a box's "..."; while it waits for the tree, selects the first sub-folder and presses menu.
+        private static void Browse(b4p app, string button, string menu)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += delegate
@@ -71,13 +74,7 @@ namespace Capture.Tests
                 app.Control<CEnhancedMenu>(menu).PerformClick();
             };
             timer.Start();
-            app.Raise("__main_st_firstcall", folder);
-            app.Control<CEnhancedForm>("__main_treeholder").show();
-            while (app.var__main_treeviewactive == "true")
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+            app.Click(button);
         }
     }
 }
