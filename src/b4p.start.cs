@@ -230,10 +230,9 @@ namespace Dbasic
         {
             try
             {
-                // The title's left margin is kept on every side of the copyright line and the text.
+                // The copyright line follows the title; the text fills the form inside the title's left margin.
                 int margin = this.__main_label14.Left;
                 this.__main_label15.Left = this.__main_label14.Left + this.__main_label14.Width;
-                this.__main_label15.Width = this.__main_about.ClientSize.Width - this.__main_label15.Left - margin;
                 this.__main_textbox8.Width = this.__main_about.ClientSize.Width - (2 * margin);
                 this.__main_textbox8.Height = this.__main_about.ClientSize.Height - this.__main_textbox8.Top - margin;
                 return "";

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using Dbasic;
 using Dbasic.EnhancedControls;
 using Xunit;
@@ -82,6 +83,8 @@ namespace Capture.Tests
             Assert.True(about.Visible);
             Assert.StartsWith(app.var__main_appname + " " + app.var__main_appversion, app.Control<CEnhancedTextBox>("__main_textbox8").Text);
             Assert.True(app.Control<CEnhancedTextBox>("__main_textbox8").Right <= about.ClientSize.Width);
+            CEnhancedLabel copyright = app.Control<CEnhancedLabel>("__main_label15");
+            Assert.True(TextRenderer.MeasureText(copyright.Text, copyright.Font).Width <= copyright.Width);
             app.Control<CEnhancedMenu>("__main_closeabout").PerformClick();
             Assert.False(about.Visible);
             Assert.True(app.mainForm.Visible);
