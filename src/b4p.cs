@@ -114,13 +114,15 @@ var__main_cropx1=(((var__main_cropx1==""?0:double.Parse(var__main_cropx1,cul))-(
 var__main_cropy1=(((var__main_cropy1==""?0:double.Parse(var__main_cropy1,cul))-(var__main_editpreviewy==""?0:double.Parse(var__main_editpreviewy,cul)))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
 var__main_cropy2=((var__main_cropy2==""?0:double.Parse(var__main_cropy2,cul))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
 var__main_cropx2=((var__main_cropx2==""?0:double.Parse(var__main_cropx2,cul))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
-// Only crop clamps the rectangle to the image: a negative origin becomes 0 and the size is cut so
-// it ends at the image edge. Emboss passes its rectangle through unclamped.
+// Only crop clamps the rectangle to the image: a part before its left or top edge is cut off, and
+// the size is cut so it ends at the image edge. Emboss passes its rectangle through unclamped.
 if((var__main_cropx1==""?0:double.Parse(var__main_cropx1,cul))<0) {
+var__main_cropx2=((var__main_cropx2==""?0:double.Parse(var__main_cropx2,cul))+(var__main_cropx1==""?0:double.Parse(var__main_cropx1,cul))).ToString(cul);
 var__main_cropx1="0";
 }
  
 if((var__main_cropy1==""?0:double.Parse(var__main_cropy1,cul))<0) {
+var__main_cropy2=((var__main_cropy2==""?0:double.Parse(var__main_cropy2,cul))+(var__main_cropy1==""?0:double.Parse(var__main_cropy1,cul))).ToString(cul);
 var__main_cropy1="0";
 }
  
@@ -296,7 +298,7 @@ if(cPPC=="true") {
 ((string[])var__main_settings)[(int)(12)]="0";
 ((string[])var__main_settings)[(int)(13)]="%y %m %d_%h %M %s_%n_%v";
 if(File.Exists(Path.Combine(b4pdir,var__main_cfg)).ToString(cul).ToLower(cul)=="true") {
-htStreams.Add("_main_f1",new CStreamReader(Path.Combine(b4pdir,var__main_cfg),System.Text.Encoding.ASCII));
+htStreams.Add("_main_f1",new CStreamReader(Path.Combine(b4pdir,var__main_cfg),System.Text.Encoding.UTF8));
 var__main_tmpstring="0";
 // Reads exactly one line per settings slot, in slot order, so the file layout must match the 14
 // indices; a missing line is stored as "@eof@", not as an empty string or a default.

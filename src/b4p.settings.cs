@@ -163,6 +163,8 @@ namespace Dbasic
             try
             {
                 this.var__main_closethroughcancel = "true";
+                // The list stores its window in the settings at once, so the saved ones are read back.
+                this.__main_getsettings();
                 this.__main_form3.Close();
                 return "";
             }

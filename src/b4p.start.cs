@@ -124,7 +124,7 @@ namespace Dbasic
             try
             {
                 // One line a slot, in slot order, as __main_getsettings reads them.
-                using (StreamWriter file = new StreamWriter(Path.Combine(this.b4pdir, this.var__main_cfg), false, Encoding.ASCII))
+                using (StreamWriter file = new StreamWriter(Path.Combine(this.b4pdir, this.var__main_cfg), false, Encoding.UTF8))
                 {
                     foreach (string slot in (string[]) this.var__main_settings)
                     {

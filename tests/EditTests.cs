@@ -104,6 +104,13 @@ namespace Capture.Tests
             Assert.Equal(new Size(80, 40), Working(app).Size);
             Assert.Equal(Color.FromArgb(140, 120, 0), Working(app).GetPixel(0, 0));
             Assert.Equal(Color.Red.ToArgb(), Layer(app, "foreground").GetPixel(30, 70).ToArgb());
+            // A box begun 20 pixels above and left of the picture keeps only its part on the picture.
+            app.var__main_editpreviewx = "10";
+            app.var__main_editpreviewy = "20";
+            app.var__main_editpreviewreduce = "0.5";
+            Drag(app, "0", "10", "20", "30");
+            app.Control<CEnhancedMenu>("__main_crop").PerformClick();
+            Assert.Equal(new Size(20, 20), Working(app).Size);
         }
 
         [Fact]

@@ -28,12 +28,12 @@ namespace Capture.Tests
             app.Control<CEnhancedNumUpDown>("__main_settingsrepeattime").Text = "40";
             app.Control<CEnhancedNumUpDown>("__main_settingsrepeattotal").Text = "7";
             app.Control<CEnhancedCombo>("__main_settingsformat").SelectedIndex = 1;
-            app.Control<CEnhancedTextBox>("__main_settingsfolder").Text = "shots";
+            app.Control<CEnhancedTextBox>("__main_settingsfolder").Text = "截图";
             app.Control<CEnhancedTextBox>("__main_settingsfilename").Text = "pic_%n";
             app.Control<CEnhancedMenu>("__main_settingsok").PerformClick();
             Assert.False(app.Control<CEnhancedForm>("__main_form3").Visible);
             string[] file = File.ReadAllLines(Path.Combine(dir, "settings.cfg"));
-            string[] expected = { "false", "false", "true", "20", "true", "40", "7", "PNG", "shots", "pic_%n" };
+            string[] expected = { "false", "false", "true", "20", "true", "40", "7", "PNG", "截图", "pic_%n" };
             Assert.Equal(expected, Slots.Select(slot => file[slot]));
             Assert.Equal(expected, FormValues(OpenSettings(dir)));
         }
@@ -56,7 +56,10 @@ namespace Capture.Tests
             app.Control<CEnhancedRadioBtn>("__main_typetimed").PerformClick();
             app.Control<CEnhancedNumUpDown>("__main_settingstime").Text = "20";
             app.Control<CEnhancedTextBox>("__main_settingsfilename").Text = "changed";
+            app.Control<CEnhancedRadioBtn>("__main_typeapp").PerformClick();
+            app.Control<CEnhancedListBox>("__main_applist").SelectedIndex = 0;
             app.Control<CEnhancedMenu>("__main_settingscancel").PerformClick();
+            Assert.Equal("", ((string[]) app.var__main_settings)[3]);
             Assert.False(app.Control<CEnhancedForm>("__main_form3").Visible);
             Assert.False(File.Exists(Path.Combine(dir, "settings.cfg")));
             app.Control<CEnhancedMenu>("__main_shootsettings").PerformClick();
