@@ -95,21 +95,21 @@ namespace Capture.Tests
         public void StylusMapsToPixelsByPreviewOffsetAndScaleAndTheBoxIsRestored()
         {
             b4p app = this.Open();
-            app.var__main_editpreviewx = "10";
-            app.var__main_editpreviewy = "20";
-            app.var__main_editpreviewreduce = "0.5";
+            void Crop(string x1, string y1, string x2, string y2)
+            {
+                app.var__main_editpreviewx = "10";
+                app.var__main_editpreviewy = "20";
+                app.var__main_editpreviewreduce = "0.5";
+                Drag(app, x1, y1, x2, y2);
+                app.Control<CEnhancedMenu>("__main_crop").PerformClick();
+            }
             // (30, 40) is pixel (40, 40); 40x60 stylus pixels are 80x120, cut to the picture's edge.
-            Drag(app, "30", "40", "70", "100");
-            app.Control<CEnhancedMenu>("__main_crop").PerformClick();
+            Crop("30", "40", "70", "100");
             Assert.Equal(new Size(80, 40), Working(app).Size);
             Assert.Equal(Color.FromArgb(140, 120, 0), Working(app).GetPixel(0, 0));
             Assert.Equal(Color.Red.ToArgb(), Layer(app, "foreground").GetPixel(30, 70).ToArgb());
             // A box begun 20 pixels above and left of the picture keeps only its part on the picture.
-            app.var__main_editpreviewx = "10";
-            app.var__main_editpreviewy = "20";
-            app.var__main_editpreviewreduce = "0.5";
-            Drag(app, "0", "10", "20", "30");
-            app.Control<CEnhancedMenu>("__main_crop").PerformClick();
+            Crop("0", "10", "20", "30");
             Assert.Equal(new Size(20, 20), Working(app).Size);
         }
 
