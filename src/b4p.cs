@@ -10,7 +10,7 @@ namespace Dbasic
 {
         public partial class b4p
         {
-private string __main_emboss_click() { try{string var__main_embossx1, var__main_embossy1, var__main_ebossreducex, var__main_ebossreducey, var__main_editreduce;
+private string __main_emboss_click() { try{string var__main_embossx1, var__main_embossy1, var__main_embosswidth, var__main_embossheight, var__main_editreduce;
 if(!LCompareEqual(var__main_editboxready,"true")) {
 MessageBox.Show("用铁笔划出浮雕处理的范围. 然后选择浮雕效果.                                                                     ", "没有选取浮雕处理的范围            ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString();
 return "";
@@ -20,20 +20,20 @@ Cursor.Current=Boolean.Parse("true".ToLower(cul))? Cursors.WaitCursor : Cursors.
 // absolute difference becomes the size.
 if((var__main_editx1==""?0:double.Parse(var__main_editx1,cul))<(var__main_editx2==""?0:double.Parse(var__main_editx2,cul))) {
 var__main_embossx1=var__main_editx1;
-var__main_ebossreducex=((var__main_editx2==""?0:double.Parse(var__main_editx2,cul))-(var__main_editx1==""?0:double.Parse(var__main_editx1,cul))).ToString(cul);
+var__main_embosswidth=((var__main_editx2==""?0:double.Parse(var__main_editx2,cul))-(var__main_editx1==""?0:double.Parse(var__main_editx1,cul))).ToString(cul);
 }
  else {
 var__main_embossx1=var__main_editx2;
-var__main_ebossreducex=((var__main_editx1==""?0:double.Parse(var__main_editx1,cul))-(var__main_editx2==""?0:double.Parse(var__main_editx2,cul))).ToString(cul);
+var__main_embosswidth=((var__main_editx1==""?0:double.Parse(var__main_editx1,cul))-(var__main_editx2==""?0:double.Parse(var__main_editx2,cul))).ToString(cul);
 }
  
 if((var__main_edity1==""?0:double.Parse(var__main_edity1,cul))<(var__main_edity2==""?0:double.Parse(var__main_edity2,cul))) {
 var__main_embossy1=var__main_edity1;
-var__main_ebossreducey=((var__main_edity2==""?0:double.Parse(var__main_edity2,cul))-(var__main_edity1==""?0:double.Parse(var__main_edity1,cul))).ToString(cul);
+var__main_embossheight=((var__main_edity2==""?0:double.Parse(var__main_edity2,cul))-(var__main_edity1==""?0:double.Parse(var__main_edity1,cul))).ToString(cul);
 }
  else {
 var__main_embossy1=var__main_edity2;
-var__main_ebossreducey=((var__main_edity1==""?0:double.Parse(var__main_edity1,cul))-(var__main_edity2==""?0:double.Parse(var__main_edity2,cul))).ToString(cul);
+var__main_embossheight=((var__main_edity1==""?0:double.Parse(var__main_edity1,cul))-(var__main_edity2==""?0:double.Parse(var__main_edity2,cul))).ToString(cul);
 }
  
 // Changes preview-screen coordinates into image pixels: subtract the preview offset, then divide
@@ -42,19 +42,19 @@ var__main_ebossreducey=((var__main_edity1==""?0:double.Parse(var__main_edity1,cu
 // meaningless value.
 var__main_embossx1=(((var__main_embossx1==""?0:double.Parse(var__main_embossx1,cul))-(var__main_editpreviewx==""?0:double.Parse(var__main_editpreviewx,cul)))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
 var__main_embossy1=(((var__main_embossy1==""?0:double.Parse(var__main_embossy1,cul))-(var__main_editpreviewy==""?0:double.Parse(var__main_editpreviewy,cul)))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
-var__main_ebossreducey=((var__main_ebossreducey==""?0:double.Parse(var__main_ebossreducey,cul))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
-var__main_ebossreducex=((var__main_ebossreducex==""?0:double.Parse(var__main_ebossreducex,cul))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
+var__main_embossheight=((var__main_embossheight==""?0:double.Parse(var__main_embossheight,cul))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
+var__main_embosswidth=((var__main_embosswidth==""?0:double.Parse(var__main_embosswidth,cul))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
 // Covers the overlay with the transparent colour to wipe the selection rectangle; the 52 pixels
 // left at the bottom of the screen are not cleared.
 __main_edit.line(__main_edit.foreGraphics,0,0,(int)(double)Screen.PrimaryScreen.Bounds.Width,(int)(double)(Screen.PrimaryScreen.Bounds.Height -52),transColor,true,true);
-var__main_editreduce=var__main_ebossreducex;
-if((var__main_ebossreducex==""?0:double.Parse(var__main_ebossreducex,cul))>(var__main_ebossreducey==""?0:double.Parse(var__main_ebossreducey,cul))) {
-var__main_editreduce=var__main_ebossreducey;
+var__main_editreduce=var__main_embosswidth;
+if((var__main_embosswidth==""?0:double.Parse(var__main_embosswidth,cul))>(var__main_embossheight==""?0:double.Parse(var__main_embossheight,cul))) {
+var__main_editreduce=var__main_embossheight;
 }
  
 // Half the smaller side of the selection is stored in var__main_editreduce.
 var__main_editreduce=((var__main_editreduce==""?0:double.Parse(var__main_editreduce,cul))/2).ToString(cul);
-__main_imgedit.LoadImage(__main_img.CopyImage((Bitmap)__main_imagelist3[(int)(0)],(int)(var__main_embossx1==""?0:double.Parse(var__main_embossx1,cul)),(int)(var__main_embossy1==""?0:double.Parse(var__main_embossy1,cul)),(int)(var__main_ebossreducex==""?0:double.Parse(var__main_ebossreducex,cul)),(int)(var__main_ebossreducey==""?0:double.Parse(var__main_ebossreducey,cul))));
+__main_imgedit.LoadImage(__main_img.CopyImage((Bitmap)__main_imagelist3[(int)(0)],(int)(var__main_embossx1==""?0:double.Parse(var__main_embossx1,cul)),(int)(var__main_embossy1==""?0:double.Parse(var__main_embossy1,cul)),(int)(var__main_embosswidth==""?0:double.Parse(var__main_embosswidth,cul)),(int)(var__main_embossheight==""?0:double.Parse(var__main_embossheight,cul))));
 ((int[])var__main_filtermatrix)[(int)(0)]=-2;
 ((int[])var__main_filtermatrix)[(int)(1)]=-1;
 ((int[])var__main_filtermatrix)[(int)(2)]=0;
@@ -70,7 +70,7 @@ __main_imgedit.Filter((int[])var__main_filtermatrix,(int)(1));
 // Clearing undo here keeps the editor from undoing back to the cut-out region once it has been
 // merged into the full image.
 __main_imgedit.UndoClear();
-__main_img.Image=__main_img.DrawImage((Bitmap)__main_imagelist3[(int)(0)],__main_imgedit.GetImage("C"),(int)(var__main_embossx1==""?0:double.Parse(var__main_embossx1,cul)),(int)(var__main_embossy1==""?0:double.Parse(var__main_embossy1,cul)),(int)(var__main_ebossreducex==""?0:double.Parse(var__main_ebossreducex,cul)),(int)(var__main_ebossreducey==""?0:double.Parse(var__main_ebossreducey,cul)));
+__main_img.Image=__main_img.DrawImage((Bitmap)__main_imagelist3[(int)(0)],__main_imgedit.GetImage("C"),(int)(var__main_embossx1==""?0:double.Parse(var__main_embossx1,cul)),(int)(var__main_embossy1==""?0:double.Parse(var__main_embossy1,cul)),(int)(var__main_embosswidth==""?0:double.Parse(var__main_embosswidth,cul)),(int)(var__main_embossheight==""?0:double.Parse(var__main_embossheight,cul)));
 // Slot 0 of __main_imagelist3 holds the working image, so later crops and embosses build on this
 // result.
 __main_imagelist3[(int)(0)]=__main_img.Image;
@@ -86,7 +86,7 @@ private string __main_treeholder_show() { try{var__main_treeviewactive="true";
 return "";
 }catch(Exception __ex__){ShowError(__ex__,"__main_treeholder_show");return "";}
 }
-private string __main_crop_click() { try{string var__main_cropx1, var__main_cropx2, var__main_cropy1, var__main_cropy2;
+private string __main_crop_click() { try{string var__main_cropx1, var__main_cropwidth, var__main_cropy1, var__main_cropheight;
 if(!LCompareEqual(var__main_editboxready,"true")) {
 MessageBox.Show("用铁笔划出剪切处理的范围. 然后选择剪切处理.                                                                 ", "没有选取剪切范围             ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString();
 return "";
@@ -94,48 +94,48 @@ return "";
 Cursor.Current=Boolean.Parse("true".ToLower(cul))? Cursors.WaitCursor : Cursors.Default ;
 if((var__main_editx1==""?0:double.Parse(var__main_editx1,cul))<(var__main_editx2==""?0:double.Parse(var__main_editx2,cul))) {
 var__main_cropx1=var__main_editx1;
-var__main_cropx2=((var__main_editx2==""?0:double.Parse(var__main_editx2,cul))-(var__main_editx1==""?0:double.Parse(var__main_editx1,cul))).ToString(cul);
+var__main_cropwidth=((var__main_editx2==""?0:double.Parse(var__main_editx2,cul))-(var__main_editx1==""?0:double.Parse(var__main_editx1,cul))).ToString(cul);
 }
  else {
 var__main_cropx1=var__main_editx2;
-var__main_cropx2=((var__main_editx1==""?0:double.Parse(var__main_editx1,cul))-(var__main_editx2==""?0:double.Parse(var__main_editx2,cul))).ToString(cul);
+var__main_cropwidth=((var__main_editx1==""?0:double.Parse(var__main_editx1,cul))-(var__main_editx2==""?0:double.Parse(var__main_editx2,cul))).ToString(cul);
 }
  
 if((var__main_edity1==""?0:double.Parse(var__main_edity1,cul))<(var__main_edity2==""?0:double.Parse(var__main_edity2,cul))) {
 var__main_cropy1=var__main_edity1;
-var__main_cropy2=((var__main_edity2==""?0:double.Parse(var__main_edity2,cul))-(var__main_edity1==""?0:double.Parse(var__main_edity1,cul))).ToString(cul);
+var__main_cropheight=((var__main_edity2==""?0:double.Parse(var__main_edity2,cul))-(var__main_edity1==""?0:double.Parse(var__main_edity1,cul))).ToString(cul);
 }
  else {
 var__main_cropy1=var__main_edity2;
-var__main_cropy2=((var__main_edity1==""?0:double.Parse(var__main_edity1,cul))-(var__main_edity2==""?0:double.Parse(var__main_edity2,cul))).ToString(cul);
+var__main_cropheight=((var__main_edity1==""?0:double.Parse(var__main_edity1,cul))-(var__main_edity2==""?0:double.Parse(var__main_edity2,cul))).ToString(cul);
 }
  
 var__main_cropx1=(((var__main_cropx1==""?0:double.Parse(var__main_cropx1,cul))-(var__main_editpreviewx==""?0:double.Parse(var__main_editpreviewx,cul)))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
 var__main_cropy1=(((var__main_cropy1==""?0:double.Parse(var__main_cropy1,cul))-(var__main_editpreviewy==""?0:double.Parse(var__main_editpreviewy,cul)))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
-var__main_cropy2=((var__main_cropy2==""?0:double.Parse(var__main_cropy2,cul))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
-var__main_cropx2=((var__main_cropx2==""?0:double.Parse(var__main_cropx2,cul))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
+var__main_cropheight=((var__main_cropheight==""?0:double.Parse(var__main_cropheight,cul))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
+var__main_cropwidth=((var__main_cropwidth==""?0:double.Parse(var__main_cropwidth,cul))/(var__main_editpreviewreduce==""?0:double.Parse(var__main_editpreviewreduce,cul))).ToString(cul);
 // Only crop clamps the rectangle to the image: a part before its left or top edge is cut off, and
 // the size is cut so it ends at the image edge. Emboss passes its rectangle through unclamped.
 if((var__main_cropx1==""?0:double.Parse(var__main_cropx1,cul))<0) {
-var__main_cropx2=((var__main_cropx2==""?0:double.Parse(var__main_cropx2,cul))+(var__main_cropx1==""?0:double.Parse(var__main_cropx1,cul))).ToString(cul);
+var__main_cropwidth=((var__main_cropwidth==""?0:double.Parse(var__main_cropwidth,cul))+(var__main_cropx1==""?0:double.Parse(var__main_cropx1,cul))).ToString(cul);
 var__main_cropx1="0";
 }
  
 if((var__main_cropy1==""?0:double.Parse(var__main_cropy1,cul))<0) {
-var__main_cropy2=((var__main_cropy2==""?0:double.Parse(var__main_cropy2,cul))+(var__main_cropy1==""?0:double.Parse(var__main_cropy1,cul))).ToString(cul);
+var__main_cropheight=((var__main_cropheight==""?0:double.Parse(var__main_cropheight,cul))+(var__main_cropy1==""?0:double.Parse(var__main_cropy1,cul))).ToString(cul);
 var__main_cropy1="0";
 }
  
-if((var__main_cropx1==""?0:double.Parse(var__main_cropx1,cul))+(var__main_cropx2==""?0:double.Parse(var__main_cropx2,cul))>((Bitmap)__main_imagelist3[(int)(0)]).Width) {
-var__main_cropx2=(((Bitmap)__main_imagelist3[(int)(0)]).Width-(var__main_cropx1==""?0:double.Parse(var__main_cropx1,cul))).ToString(cul);
+if((var__main_cropx1==""?0:double.Parse(var__main_cropx1,cul))+(var__main_cropwidth==""?0:double.Parse(var__main_cropwidth,cul))>((Bitmap)__main_imagelist3[(int)(0)]).Width) {
+var__main_cropwidth=(((Bitmap)__main_imagelist3[(int)(0)]).Width-(var__main_cropx1==""?0:double.Parse(var__main_cropx1,cul))).ToString(cul);
 }
  
-if((var__main_cropy1==""?0:double.Parse(var__main_cropy1,cul))+(var__main_cropy2==""?0:double.Parse(var__main_cropy2,cul))>((Bitmap)__main_imagelist3[(int)(0)]).Height) {
-var__main_cropy2=(((Bitmap)__main_imagelist3[(int)(0)]).Height-(var__main_cropy1==""?0:double.Parse(var__main_cropy1,cul))).ToString(cul);
+if((var__main_cropy1==""?0:double.Parse(var__main_cropy1,cul))+(var__main_cropheight==""?0:double.Parse(var__main_cropheight,cul))>((Bitmap)__main_imagelist3[(int)(0)]).Height) {
+var__main_cropheight=(((Bitmap)__main_imagelist3[(int)(0)]).Height-(var__main_cropy1==""?0:double.Parse(var__main_cropy1,cul))).ToString(cul);
 }
  
 __main_edit.line(__main_edit.foreGraphics,0,0,(int)(double)Screen.PrimaryScreen.Bounds.Width,(int)(double)(Screen.PrimaryScreen.Bounds.Height -52),transColor,true,true);
-__main_img.Image=__main_img.CopyImage((Bitmap)__main_imagelist3[(int)(0)],(int)(var__main_cropx1==""?0:double.Parse(var__main_cropx1,cul)),(int)(var__main_cropy1==""?0:double.Parse(var__main_cropy1,cul)),(int)(var__main_cropx2==""?0:double.Parse(var__main_cropx2,cul)),(int)(var__main_cropy2==""?0:double.Parse(var__main_cropy2,cul)));
+__main_img.Image=__main_img.CopyImage((Bitmap)__main_imagelist3[(int)(0)],(int)(var__main_cropx1==""?0:double.Parse(var__main_cropx1,cul)),(int)(var__main_cropy1==""?0:double.Parse(var__main_cropy1,cul)),(int)(var__main_cropwidth==""?0:double.Parse(var__main_cropwidth,cul)),(int)(var__main_cropheight==""?0:double.Parse(var__main_cropheight,cul)));
 __main_imagelist3[(int)(0)]=__main_img.Image;
 __main_doeditpreview();
 Cursor.Current=Boolean.Parse("false".ToLower(cul))? Cursors.WaitCursor : Cursors.Default ;
@@ -143,12 +143,11 @@ __main_restoreselection();
 return "";
 }catch(Exception __ex__){ShowError(__ex__,"__main_crop_click");return "";}
 }
-private string __main_returnfilename() { try{string var__main_tmpstring, var__main_tmpz;
+private string __main_returnfilename() { try{string var__main_tmpstring;
 var__main_tmpstring=((string)((string[])var__main_settings)[(int)(13)]);
-var__main_tmpz=var__main_tmpstring;
 // Tokens are replaced one by one on the pattern from slot 13; "%m" (month) and "%M" (minute)
 // differ only by case, and String.Replace is case-sensitive, so they stay apart.
-var__main_tmpstring=((var__main_tmpz==null?"":var__main_tmpz).Replace("%d",System.DateTime.Now.Day.ToString("D2".ToLower(cul),cul)));
+var__main_tmpstring=((var__main_tmpstring==null?"":var__main_tmpstring).Replace("%d",System.DateTime.Now.Day.ToString("D2".ToLower(cul),cul)));
 var__main_tmpstring=(var__main_tmpstring.Replace("%m",System.DateTime.Now.Month.ToString("D2".ToLower(cul),cul)));
 var__main_tmpstring=(var__main_tmpstring.Replace("%y",System.DateTime.Now.Year.ToString(cul)));
 var__main_tmpstring=(var__main_tmpstring.Replace("%h",System.DateTime.Now.Hour.ToString("D2".ToLower(cul),cul)));
@@ -169,7 +168,7 @@ private string __main_applist_selectionchanged(string var__main_index,string var
 return "";
 }catch(Exception __ex__){ShowError(__ex__,"__main_applist_selectionchanged");return "";}
 }
-private string __main_handlecommandline() { try{string var__main_tmpstringx, var__main_shootfilename, var__main_varcmd, var__main_quickfilename, var__main_shootisupported="";
+private string __main_handlecommandline() { try{string var__main_tmpstringx, var__main_shootfilename, var__main_varcmd, var__main_quickfilename, var__main_shotcount="";
 var__main_tmpstringx="0";
 // The loop counter is also kept as a string in var__main_tmpstringx, and the array index is read
 // from that string; an empty argument list skips the loop.
@@ -200,8 +199,8 @@ var__main_shootfilename=((((string[])var__main_settings)[(int)(10)]==null?"":((s
 __main_docapture(var__main_shootfilename,(((string[])var__main_settings)[(int)(9)]==null?"":((string[])var__main_settings)[(int)(9)]));
 Application.DoEvents();
 // The shot count starts as an empty string, which reads as 0, so after the first capture it is 1.
-var__main_shootisupported=((var__main_shootisupported==""?0:double.Parse(var__main_shootisupported,cul))+1).ToString(cul);
-if(LCompareEqual((((string[])var__main_settings)[(int)(6)]==null?"":((string[])var__main_settings)[(int)(6)]),"true")&&(var__main_shootisupported==""?0:double.Parse(var__main_shootisupported,cul))<System.Math.Floor((double)(((string[])var__main_settings)[(int)(8)]==null?0:double.Parse((((string[])var__main_settings)[(int)(8)])==""?"0":((string[])var__main_settings)[(int)(8)],cul)))) {
+var__main_shotcount=((var__main_shotcount==""?0:double.Parse(var__main_shotcount,cul))+1).ToString(cul);
+if(LCompareEqual((((string[])var__main_settings)[(int)(6)]==null?"":((string[])var__main_settings)[(int)(6)]),"true")&&(var__main_shotcount==""?0:double.Parse(var__main_shotcount,cul))<System.Math.Floor((double)(((string[])var__main_settings)[(int)(8)]==null?0:double.Parse((((string[])var__main_settings)[(int)(8)])==""?"0":((string[])var__main_settings)[(int)(8)],cul)))) {
 Thread.Sleep((int)(System.Math.Floor((double)(((string[])var__main_settings)[(int)(7)]==null?0:double.Parse((((string[])var__main_settings)[(int)(7)])==""?"0":((string[])var__main_settings)[(int)(7)],cul)))*1000));
 } else {
  
@@ -245,9 +244,9 @@ return "";
 if(File.Exists(Path.Combine(b4pdir,(((string)((string[])var__main_settings)[(int)(11)]))==null?"":((string)((string[])var__main_settings)[(int)(11)]))).ToString(cul).ToLower(cul)=="true") {
 var__main_lastimage=((string)((string[])var__main_settings)[(int)(11)]);
 __main_imagelist1.Add((this.Other.GetBitmapFromString(var__main_lastimage)));
-var__main_folderparse=__main_img.ImageSize((Bitmap)__main_imagelist1[(int)(0)]);
-var__main_imglastwidth=System.Math.Floor((double)((int[])var__main_folderparse)[(int)(0)]).ToString(cul);
-var__main_imglastheight=System.Math.Floor((double)((int[])var__main_folderparse)[(int)(1)]).ToString(cul);
+var__main_imagesize=__main_img.ImageSize((Bitmap)__main_imagelist1[(int)(0)]);
+var__main_imglastwidth=System.Math.Floor((double)((int[])var__main_imagesize)[(int)(0)]).ToString(cul);
+var__main_imglastheight=System.Math.Floor((double)((int[])var__main_imagesize)[(int)(1)]).ToString(cul);
 __main_dopreview();
 __main_imagelist1.Clear();
 }
@@ -255,14 +254,14 @@ __main_imagelist1.Clear();
 return "";
 }catch(Exception __ex__){ShowError(__ex__,"__main_handlecommandline");return "";}
 }
-private string __main_getsettings() { string var__main_curfile="", var__main_getstringfromini="", var__main_tmpstring="", var__main_image="";
+private string __main_getsettings() { string var__main_curfile="", var__main_cfgline="", var__main_tmpstring="", var__main_image="";
 int var__err_sp=0;
 // Second pass after the catch below: restores the saved locals and, for an error raised after step
 // 1, reports it instead of retrying, which stops endless recursion.
 try{if(err__main_getsettings>0) {
 var__main_image=localVars[(int)(3)];
 var__main_tmpstring=localVars[(int)(2)];
-var__main_getstringfromini=localVars[(int)(1)];
+var__main_cfgline=localVars[(int)(1)];
 var__main_curfile=localVars[(int)(0)];
 if(err__main_getsettings==1) {
 err__main_getsettings=0;
@@ -303,8 +302,8 @@ var__main_tmpstring="0";
 // Reads exactly one line per settings slot, in slot order, so the file layout must match the 14
 // indices; a missing line is stored as "@eof@", not as an empty string or a default.
 for(double var__main_i=System.Convert.ToDouble(var__main_tmpstring); var__main_i<=(((System.Array)var__main_settings).GetLength(0)-1);var__main_i++,var__main_tmpstring=var__main_i.ToString(cul)) {
-var__main_getstringfromini=((System.IO.StreamReader)htStreams["_main_f1"]).ReadLine();
-((string[])var__main_settings)[(int)(var__main_tmpstring==""?0:double.Parse(var__main_tmpstring,cul))]=var__main_getstringfromini==null?"@eof@":var__main_getstringfromini;
+var__main_cfgline=((System.IO.StreamReader)htStreams["_main_f1"]).ReadLine();
+((string[])var__main_settings)[(int)(var__main_tmpstring==""?0:double.Parse(var__main_tmpstring,cul))]=var__main_cfgline==null?"@eof@":var__main_cfgline;
 }
  
 if(htStreams.Contains("_main_f1")) {
@@ -319,9 +318,9 @@ Cursor.Current=Boolean.Parse("false".ToLower(cul))? Cursors.WaitCursor : Cursors
 if(File.Exists(Path.Combine(b4pdir,(((string)((string[])var__main_settings)[(int)(11)]))==null?"":((string)((string[])var__main_settings)[(int)(11)]))).ToString(cul).ToLower(cul)=="true") {
 var__main_lastimage=((string)((string[])var__main_settings)[(int)(11)]);
 __main_imagelist1.Add((this.Other.GetBitmapFromString(var__main_lastimage)));
-var__main_folderparse=__main_img.ImageSize((Bitmap)__main_imagelist1[(int)(0)]);
-var__main_imglastwidth=System.Math.Floor((double)((int[])var__main_folderparse)[(int)(0)]).ToString(cul);
-var__main_imglastheight=System.Math.Floor((double)((int[])var__main_folderparse)[(int)(1)]).ToString(cul);
+var__main_imagesize=__main_img.ImageSize((Bitmap)__main_imagelist1[(int)(0)]);
+var__main_imglastwidth=System.Math.Floor((double)((int[])var__main_imagesize)[(int)(0)]).ToString(cul);
+var__main_imglastheight=System.Math.Floor((double)((int[])var__main_imagesize)[(int)(1)]).ToString(cul);
 __main_dopreview();
 __main_imagelist1.Clear();
 }
@@ -330,7 +329,7 @@ __main_imagelist1.Clear();
 // this method again, which then shows the warning once and returns with whatever defaults and
 // lines were already loaded.
 return "";
-}catch(Exception __ex__){if(var__err_sp>0) { lastError=__ex__;err__main_getsettings=var__err_sp;localVars=new string[]{var__main_curfile, var__main_getstringfromini, var__main_tmpstring, var__main_image};return __main_getsettings();}ShowError(__ex__,"__main_getsettings");return "";}
+}catch(Exception __ex__){if(var__err_sp>0) { lastError=__ex__;err__main_getsettings=var__err_sp;localVars=new string[]{var__main_curfile, var__main_cfgline, var__main_tmpstring, var__main_image};return __main_getsettings();}ShowError(__ex__,"__main_getsettings");return "";}
 }
 /// <summary>
 /// The preview is redrawn only when the form was not closed through cancel. The viewer then goes

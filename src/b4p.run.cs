@@ -32,7 +32,7 @@ namespace Dbasic
         public int err__main_getsettings;
 
         public string[] var__main_args;
-        public object var__main_settings, var__main_filtermatrix, var__main_folderparse;
+        public object var__main_settings, var__main_filtermatrix, var__main_imagesize;
         public string var__main_appname = "", var__main_appversion = "", var__main_cfg = "", var__main_lastimage = "", var__main_imglastwidth = "", var__main_imglastheight = "",
             var__main_closethroughcancel = "", var__main_form2active = "", var__main_treeviewactive = "", var__main_editboxactive = "", var__main_editboxready = "",
             var__main_editx1 = "", var__main_edity1 = "", var__main_editx2 = "", var__main_edity2 = "", var__main_editpreviewx = "", var__main_editpreviewy = "", var__main_editpreviewreduce = "";

@@ -70,8 +70,8 @@ namespace Dbasic
                 this.__main_viewimagelist.Clear();
                 this.__main_viewimagelist.Add(this.Other.GetBitmapFromString(this.__main_viewfolder.Text + "\\" + var__main_value));
                 this.__main_viewimage.Image = (Bitmap) this.__main_viewimagelist[0];
-                this.var__main_folderparse = this.__main_img.ImageSize((Bitmap) this.__main_viewimagelist[0]);
-                this.__main_viewlabel.Text = ((int[]) this.var__main_folderparse)[0].ToString(cul) + " x " + ((int[]) this.var__main_folderparse)[1].ToString(cul);
+                this.var__main_imagesize = this.__main_img.ImageSize((Bitmap) this.__main_viewimagelist[0]);
+                this.__main_viewlabel.Text = ((int[]) this.var__main_imagesize)[0].ToString(cul) + " x " + ((int[]) this.var__main_imagesize)[1].ToString(cul);
                 return "";
             }
             catch (Exception ex)
@@ -91,9 +91,9 @@ namespace Dbasic
                 // form2_close draws the preview from __main_imagelist1 while the form closes.
                 this.__main_imagelist1.Clear();
                 this.__main_imagelist1.Add(this.__main_viewimagelist[0]);
-                this.var__main_folderparse = this.__main_img.ImageSize((Bitmap) this.__main_imagelist1[0]);
-                this.var__main_imglastwidth = ((int[]) this.var__main_folderparse)[0].ToString(cul);
-                this.var__main_imglastheight = ((int[]) this.var__main_folderparse)[1].ToString(cul);
+                this.var__main_imagesize = this.__main_img.ImageSize((Bitmap) this.__main_imagelist1[0]);
+                this.var__main_imglastwidth = ((int[]) this.var__main_imagesize)[0].ToString(cul);
+                this.var__main_imglastheight = ((int[]) this.var__main_imagesize)[1].ToString(cul);
                 this.__main_form2.Close();
                 this.__main_imagelist1.Clear();
                 return "";
