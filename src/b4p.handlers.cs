@@ -26,7 +26,6 @@ namespace Dbasic
             string index = "";
             double lastIndex;
             double counter;
-            string result;
             try
             {
                 this.__main_form3.Text = this.var__main_appname + " Settings";
@@ -34,7 +33,7 @@ namespace Dbasic
                 // this session.
                 this.var__main_closethroughcancel = "false";
                 // The three up-down controls are bounded to 1..5000 before the saved text is
-                // assigned at lines 106-112.
+                // assigned below.
                 this.__main_settingstime.Minimum = 1M;
                 this.__main_settingstime.Maximum = 5000M;
                 this.__main_settingsrepeattime.Minimum = 1M;
@@ -46,15 +45,15 @@ namespace Dbasic
                 margin = "4";
                 this.__main_panel1.Top = 0;
                 this.__main_panel1.Left = 0;
-                this.__main_panel1.Width = (int) Screen.PrimaryScreen.Bounds.Width;
-                this.__main_panel1.Height = (int) (Screen.PrimaryScreen.Bounds.Height - 0x34);
+                this.__main_panel1.Width = Screen.PrimaryScreen.Bounds.Width;
+                this.__main_panel1.Height = Screen.PrimaryScreen.Bounds.Height - 52;
                 this.__main_label3.Top = (margin == "") ? 0 : int.Parse(margin, cul);
                 this.__main_label3.Left = (margin == "") ? 0 : int.Parse(margin, cul);
                 this.__main_showhelpfilename.Top = this.__main_label3.Top;
                 // The filename row is laid out right to left. The help button is pinned to the
                 // right margin first, the format combo sits against it, and the filename box takes
-                // whatever width is left. Changing this order makes line 57 use stale positions.
-                this.__main_showhelpfilename.Left = (int) ((Screen.PrimaryScreen.Bounds.Width - this.__main_showhelpfilename.Width) - ((margin == "") ? 0 : int.Parse(margin, cul)));
+                // whatever width is left, so each is placed from the one before it.
+                this.__main_showhelpfilename.Left = (Screen.PrimaryScreen.Bounds.Width - this.__main_showhelpfilename.Width) - ((margin == "") ? 0 : int.Parse(margin, cul));
                 this.__main_settingsformat.Top = this.__main_label3.Top;
                 this.__main_settingsformat.Left = this.__main_showhelpfilename.Left - this.__main_settingsformat.Width;
                 this.__main_settingsfilename.Top = this.__main_label3.Top;
@@ -77,7 +76,7 @@ namespace Dbasic
                 // The bottom of the help button is aligned with the bottom of the app radio rather
                 // than its top, which allows for the two having different heights.
                 this.__main_showhelpapp.Top = (this.__main_typeapp.Top + this.__main_typeapp.Height) - this.__main_showhelpapp.Height;
-                this.__main_showhelpapp.Left = (int) ((Screen.PrimaryScreen.Bounds.Width - this.__main_showhelpapp.Width) - ((margin == "") ? 0 : int.Parse(margin, cul)));
+                this.__main_showhelpapp.Left = (Screen.PrimaryScreen.Bounds.Width - this.__main_showhelpapp.Width) - ((margin == "") ? 0 : int.Parse(margin, cul));
                 this.__main_applist.Top = this.__main_typeapp.Top;
                 this.__main_applist.Left = this.__main_typeapp.Left + this.__main_typeapp.Width;
                 this.__main_applist.Width = this.__main_showhelpapp.Left - this.__main_applist.Left;
@@ -97,11 +96,11 @@ namespace Dbasic
                 this.__main_label8.Top = this.__main_label7.Top;
                 this.__main_showhelprepeat.Top = this.__main_settingsrepeat.Top;
                 this.__main_showhelprepeat.Left = this.__main_showhelpapp.Left;
-                this.__main_helppanel.Height = (int) Math.Floor((Screen.PrimaryScreen.Bounds.Height - 0x34) / 2.0);
+                this.__main_helppanel.Height = (int) Math.Floor((Screen.PrimaryScreen.Bounds.Height - 52) / 2.0);
                 // The help panel is four fifths of the screen width, rounded down, e.g. 240 gives
-                // 192. Its height is half of the usable height: screen height minus 0x34, rounded
+                // 192. Its height is half of the usable height: screen height minus 52, rounded
                 // down.
-                this.__main_helppanel.Width = (int) Math.Floor((double) ((4L * Screen.PrimaryScreen.Bounds.Width) / ((double) 5L)));
+                this.__main_helppanel.Width = (int) Math.Floor(4 * Screen.PrimaryScreen.Bounds.Width / 5.0);
                 this.__main_helpclose.Top = 3;
                 this.__main_helpclose.Left = (this.__main_helppanel.Width - this.__main_helpclose.Width) - 3;
                 // The help panel is right-aligned against the help buttons' left edge, so it opens
@@ -142,7 +141,7 @@ namespace Dbasic
                 // The saved format is matched against each combo item in order and the first match
                 // wins. If nothing matches, index 0 set just above stays selected, and an empty
                 // list leaves the loop body unrun.
-                lastIndex = ((double) this.__main_settingsformat.Items.Count) - 1.0;
+                lastIndex = this.__main_settingsformat.Items.Count - 1;
                 counter = double.Parse(index, cul);
                 // The loop advances the double counter and then rebuilds the string index from it,
                 // so both always name the same item when the list is read.
@@ -160,21 +159,20 @@ namespace Dbasic
                 }
                 // The application list is filled only when the app capture mode is the one
                 // restored from settings.
-                if (this.__main_typeapp.Checked.ToString(cul).ToLower(cul) == "true")
+                if (this.__main_typeapp.Checked)
                 {
                     this.__main_listapps();
                 }
                 this.__main_form3.show();
-                result = "";
+                return "";
             }
             catch (Exception ex)
             {
                 // Every failure is reported with the handler's name, and the method still returns
                 // an empty string so the caller continues.
                 this.ShowError(ex, "__main_shootsettings_click");
-                result = "";
+                return "";
             }
-            return result;
         }
 
         private string __main_treeholder_close()
@@ -231,23 +229,22 @@ namespace Dbasic
         private string __main_showcommandhelp_click()
         {
             string margin = "";
-            string result;
             try
             {
                 // Shoot and Settings are disabled while the command help panel is visible, so that
                 // no capture or settings window can start behind it.
-                this.__main_shoot.Enabled = bool.Parse("false".ToLower(cul));
-                this.__main_settings.Enabled = bool.Parse("false".ToLower(cul));
+                this.__main_shoot.Enabled = false;
+                this.__main_settings.Enabled = false;
                 this.__main_commandhelppanel.Top = 0;
                 this.__main_commandhelppanel.Left = 0;
-                this.__main_commandhelppanel.Height = (int) (Screen.PrimaryScreen.Bounds.Height - 0x34);
-                // Screens wider than 400 lose a second 0x34 from the panel height, so the help
+                this.__main_commandhelppanel.Height = Screen.PrimaryScreen.Bounds.Height - 52;
+                // Screens wider than 400 lose a second 52 from the panel height, so the help
                 // panel is shorter there.
-                if (Screen.PrimaryScreen.Bounds.Width > 400.0)
+                if (Screen.PrimaryScreen.Bounds.Width > 400)
                 {
-                    this.__main_commandhelppanel.Height -= 0x34;
+                    this.__main_commandhelppanel.Height -= 52;
                 }
-                this.__main_commandhelppanel.Width = (int) Screen.PrimaryScreen.Bounds.Width;
+                this.__main_commandhelppanel.Width = Screen.PrimaryScreen.Bounds.Width;
                 // The label's current Top becomes the margin for the whole command help layout, so
                 // moving the label in the designer shifts every control here.
                 margin = this.__main_commandhelplabel.Top.ToString(cul);
@@ -264,20 +261,18 @@ namespace Dbasic
                 // bottom edge.
                 this.__main_commandhelptextbox.Height = (this.__main_commandhelppanel.Height - ((margin == "") ? 0 : int.Parse(margin, cul))) - this.__main_commandhelptextbox.Top;
                 this.__main_commandhelptextbox.Text = "Quick Screen Capture\r\n----------------------------------------\r\nquick\r\n\r\nAdd quick to the CapSure command line to just get one capture the current screen.\r\nExample: capsure quick\r\n\r\nCapture with Settings\r\n----------------------------------------\r\nshoot\r\n\r\nAdd shoot to the CapSure command line to do screen captures using your preconfigured settings. If you have selected a specific application to capture, or chose a series of timed captures, etc, using the shoot command will run these settings immediately upon starting CapSure.\r\nExample: capsure shoot\r\n\r\nSilen Captures\r\n----------------------------------------\r\nsilent\r\n\r\nThe silen command cannot be used alone. The silent command is used in conjunction with either quick or shoot. When using shoot or quick, the app takes the screen capture(s) and then shows the preview wondow of the last capture. If silen is used then after the screen captures the application will close.\r\nExample: capsure shoot silent\r\nor\r\nExample: capsure shoot silent\r\n\r\nIncluded Short Cuts\r\n----------------------------------------\r\nCapSure Version 1.11c and later come with pre-configured short cuts that use the commands listed here. You can run these links manually, or assign a hardware button to the links.";
-                this.__main_commandhelppanel.Visible = bool.Parse("true".ToLower(cul));
-                result = "";
+                this.__main_commandhelppanel.Visible = true;
+                return "";
             }
             catch(Exception ex)
             {
                 this.ShowError(ex, "__main_showcommandhelp_click");
-                result = "";
+                return "";
             }
-            return result;
         }
           
         private string __main_obscureblur_click()
         {
-            string str;
             try
             {
                 // Obscuring runs only once a selection has been completed. Otherwise the user is
@@ -290,14 +285,13 @@ namespace Dbasic
                 {
                     this.__main_obscure();
                 }
-                str = "";
+                return "";
             }
             catch (Exception ex)
             {
                 this.ShowError(ex, "__main_obscureblur_click");
-                str = "";
+                return "";
             }
-            return str;
         }
     }
 }
