@@ -491,9 +491,7 @@ namespace Dbasic
             __main_label17.Width = 235;
             __main_label17.Height = 20;
             __main_label17.Text = " 调整图像大小              ";
-            // This parses to the same number that the help panels pass as a literal, so the colour
-            // matches theirs.
-            __main_label17.BackColor = Color.FromArgb( -Int32.Parse("16776961"));
+            __main_label17.BackColor = Color.FromArgb(-16776961);
             __main_label17.ForeColor = Color.FromArgb(-1);
             __main_label17.Enabled = true;
             __main_label17.Visible = true;
